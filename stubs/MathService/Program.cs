@@ -14,12 +14,11 @@ namespace MathService {
             System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
         }
         
-        public static System.Net.HttpListener Start(string prefix) {
+        public static void Start(string prefix) {
             System.Net.HttpListener listener = new System.Net.HttpListener();
             listener.Prefixes.Add(prefix);
             listener.Start();
             listener.BeginGetContext(Program.Accept, listener);
-            return listener;
         }
         
         private static void Accept(System.IAsyncResult result) {
